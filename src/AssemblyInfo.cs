@@ -1,0 +1,10 @@
+using System.Diagnostics.CodeAnalysis;
+using JetBrains.Annotations;
+
+namespace DeepL.ViewModels.Localization
+{
+    [UsedImplicitly(ImplicitUseTargetFlags.WithMembers)]
+    internal class AssemblyInfo
+    {
+    }
+}
